@@ -59,6 +59,7 @@ namespace PasswordCheck
 
             secretWords = new List<string>();
             secretWords.Add("諸元");
+            keywordHundler.SetWords(classificationWords, secretWords);
         }
 
         public void AddPassword(List<string> newPwd)
@@ -387,6 +388,7 @@ namespace PasswordCheck
             {
                 pptHdl.Close();
             }
+            wordHdl = null; excelHdl = null; pptHdl = null;
             GC.Collect();
         }
     }

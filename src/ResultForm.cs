@@ -265,7 +265,7 @@ namespace PasswordCheck
             string authData = "";
             foreach (PassResult passResult in passResults)
             {
-                if ((passResult.passStatus == PassResultStatus.Correct || passResult.passStatus == PassResultStatus.Elearning || passResult.passStatus == PassResultStatus.Unknown || passResult.passStatus == PassResultStatus.ProtecteZip) && passResult.pwd != "")
+                if ((passResult.passStatus == PassResultStatus.Correct || passResult.passStatus == PassResultStatus.Elearning || passResult.passStatus == PassResultStatus.Evaluation || passResult.passStatus == PassResultStatus.SurveyResult || passResult.passStatus == PassResultStatus.Unknown || passResult.passStatus == PassResultStatus.ProtecteZip || passResult.passStatus == PassResultStatus.Unzipped) && passResult.pwd != "")
                 {
                     if (authData.Length > 0) authData += ",";
                     authData += "\"" + passResult.fName + "\":\"" + passResult.pwd + "\"";

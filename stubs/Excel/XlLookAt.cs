@@ -1,0 +1,8 @@
+// Stand-in for Excel's XlLookAt (Microsoft.Office.Interop.Excel).
+namespace Microsoft.Office.Interop.Excel
+{
+    public enum XlLookAt
+    {
+        xlPart = 2
+    }
+}
