@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -56,7 +57,7 @@ namespace PasswordCheck.Tests
                     catch (Exception e) { error = e; }
                     finally { done.Set(); }
                 });
-                done.Wait();
+                if (!done.Wait(TimeSpan.FromSeconds(90))) throw new TimeoutException("the screen did not close");
             }
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
@@ -85,15 +86,14 @@ namespace PasswordCheck.Tests
                     DateTime idleSince = DateTime.MaxValue;
                     Exception failure = null;
                     List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
-                    HashSet<Form> busy = new HashSet<Form>();
                     void Watch()
                     {
                         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                         timer.Tick += (sender, e) =>
                         {
                             Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-                            // a screen that a running step acts on is not idle, even where one of its dialogs has just closed
-                            if (top == null || top is Form_prog || busy.Contains(top)) return;
+                            // a screen is idle once none of its own code runs, even where one of its dialogs has just closed
+                            if (top == null || top is Form_prog || new StackTrace().GetFrames().Any(f => f.GetMethod().DeclaringType == top.GetType())) return;
                             try
                             {
                                 if (next < steps.Length)
@@ -101,9 +101,7 @@ namespace PasswordCheck.Tests
                                     Action<Form> step = steps[next++];
                                     // Mono does not tick a timer again while its Tick runs: a dialog the step opens needs a timer of its own
                                     Watch();
-                                    busy.Add(top);
                                     step(top);
-                                    busy.Remove(top);
                                 }
                                 else if (idleSince == DateTime.MaxValue) idleSince = DateTime.Now;
                                 else if (DateTime.Now - idleSince > TimeSpan.FromSeconds(5)) throw new TimeoutException(top.Name + " is still open");
