@@ -190,6 +190,7 @@ namespace PasswordCheck
 
                                 using (Ionic.Zip.ZipFile zip1 = Ionic.Zip.ZipFile.Read(path, new ReadOptions { Encoding = Encoding.GetEncoding("shift_jis") }))
                                 {
+                                    CheckEntryNames(zip1, dirPath);
                                     bool isEncrypt = false;
                                     foreach(var item in zip1.Entries)
                                     {
@@ -277,6 +278,7 @@ namespace PasswordCheck
                                             PassResultStatus.Object, SeachResultStatus.Untouched, resultHundler.GetFileType(savePath)));
                                     }
                                 }
+                                stream.Close();
                                 passResults[i].passStatus = PassResultStatus.Unzipped;
                             }
                             catch (Exception ex)
@@ -310,6 +312,7 @@ namespace PasswordCheck
                                             PassResultStatus.Object, SeachResultStatus.Untouched, resultHundler.GetFileType(savePath)));
                                     }
                                 }
+                                mailItem.Close(Outlook.OlInspectorClose.olDiscard);
                                 passResults[i].passStatus = PassResultStatus.Unzipped;
                             }
                             catch (Exception ex)
@@ -332,6 +335,21 @@ namespace PasswordCheck
                 name = name.Substring(sep + 1);
             }
             return dirPath + "\\" + name;
+        }
+
+        /// <summary>
+        /// 展開先フォルダの外を指すファイル名があれば、展開する前に例外とする
+        /// </summary>
+        private static void CheckEntryNames(ZipFile zip, string dirPath)
+        {
+            string root = Path.GetFullPath(dirPath.Replace('\\', '/')) + Path.DirectorySeparatorChar;
+            foreach (ZipEntry entry in zip.Entries)
+            {
+                if (!Path.GetFullPath(Path.Combine(root, entry.FileName.Replace('\\', '/'))).StartsWith(root, StringComparison.Ordinal))
+                {
+                    throw new IOException("展開先フォルダの外を指すファイル名が含まれています。\r\n" + entry.FileName);
+                }
+            }
         }
 
         public void SearchFiles()

@@ -268,14 +268,14 @@ namespace PasswordCheck
                 if ((passResult.passStatus == PassResultStatus.Correct || passResult.passStatus == PassResultStatus.Elearning || passResult.passStatus == PassResultStatus.Evaluation || passResult.passStatus == PassResultStatus.SurveyResult || passResult.passStatus == PassResultStatus.Unknown || passResult.passStatus == PassResultStatus.ProtecteZip || passResult.passStatus == PassResultStatus.Unzipped) && passResult.pwd != "")
                 {
                     if (authData.Length > 0) authData += ",";
-                    authData += "\"" + passResult.fName + "\":\"" + passResult.pwd + "\"";
+                    authData += ToJson(passResult.fName) + ":" + ToJson(passResult.pwd);
                 }
             }
             if (authData.Length > 0)
             {
                 NoticePost(authData, GetSenderSMTPAddress(), this.mail.Subject, Properties.Settings.Default.senderName, Properties.Settings.Default.senderTle0 + "-" + Properties.Settings.Default.senderTel + "-" + Properties.Settings.Default.senderTel2);
                 // authData の前後にCustomPropertiesの前後キー文字列を挿入
-                authData = "{\"Sender\":\"" + Properties.Settings.Default.senderName + "(" + Properties.Settings.Default.senderTle0 + "-" + Properties.Settings.Default.senderTel + "-" + Properties.Settings.Default.senderTel2 + ")\"," + authData + "}";
+                authData = "{\"Sender\":" + ToJson(Properties.Settings.Default.senderName + "(" + Properties.Settings.Default.senderTle0 + "-" + Properties.Settings.Default.senderTel + "-" + Properties.Settings.Default.senderTel2 + ")") + "," + authData + "}";
                 PropertyAccessor pac = mail.PropertyAccessor;
                 // CustomPropertiesを設定するための固定名
                 string strMapi = "http://schemas.microsoft.com/mapi/string/{00020386-0000-0000-C000-000000000046}/x-auth";
@@ -285,6 +285,13 @@ namespace PasswordCheck
                 pac.SetProperty(strMapi, authData);
                 Finishu();
             }
+        }
+        /// <summary>
+        /// JSONの文字列にする(引用符と円記号をエスケープする)
+        /// </summary>
+        private static string ToJson(string value)
+        {
+            return "\"" + (value ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
         }
         /// <summary>
         /// メールで監査にメールを送る処理。
@@ -370,6 +377,7 @@ namespace PasswordCheck
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
                     HttpResponseMessage response = await client.PostAsync(url, content);
+                    response.EnsureSuccessStatusCode();
                 }
             }
             catch (System.Exception)

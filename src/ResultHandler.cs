@@ -149,12 +149,19 @@ namespace PasswordCheck
                     return null;
                 }
 
-                Image image = Clipboard.GetImage();
-                image.Save(ThisAddIn.WORK_FOLDER_PATH + imageName);
+                using (Image image = Clipboard.GetImage())
+                {
+                    if (image == null)
+                    {
+                        return null;
+                    }
+                    image.Save(ThisAddIn.WORK_FOLDER_PATH + imageName);
+                }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                return null;
             }
 
             imageNum++;

@@ -8,5 +8,7 @@ namespace ADODB
         void LoadFromFile(string FileName);
 
         void Flush();
+
+        void Close();
     }
 }

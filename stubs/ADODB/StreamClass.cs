@@ -21,5 +21,11 @@ namespace ADODB
         {
             Data.Flush();
         }
+
+        public void Close()
+        {
+            Data.Dispose();
+            Data = null;
+        }
     }
 }

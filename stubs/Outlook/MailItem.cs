@@ -28,6 +28,11 @@ namespace Microsoft.Office.Interop.Outlook
 
         public string SenderEmailAddress { get; set; } = "";
 
+        // An item held in memory keeps nothing open: discarding it leaves nothing to do.
+        public void Close(OlInspectorClose SaveMode)
+        {
+        }
+
         public void Send()
         {
             bool cancel = false;

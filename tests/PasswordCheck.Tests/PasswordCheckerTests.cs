@@ -52,6 +52,13 @@ namespace PasswordCheck.Tests
             AddInHost.Sta(checker.StartSearch);
             Assert.Equal(new[] { "plain.docx 秘 1ページ", "plain.docx secret 1ページ", "plain.xlsx 諸元 Sheet1!$B$3", "plain.pptx 秘 スライド1", "plain.pptx 指定前秘 スライド1" },
                 results.GetDetectResults().Select(d => d.fName + " " + d.kword + " " + d.pStr));
+
+            // text but no picture on the clipboard: no picture is named
+            AddInHost.Sta(() =>
+            {
+                Clipboard.SetText("秘");
+                Assert.Null(results.ClipbordToImg());
+            });
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -47,6 +48,17 @@ namespace PasswordCheck.Tests
             Assert.Equal(new[] { "nested.zip||" + UNZIPPED, "mail.eml||" + UNZIPPED, "mail.msg||" + UNZIPPED, "nested/plain.zip||" + UNZIPPED,
                 "mail/plain.pdf||" + NONE, "mail/excel_pw.xlsx||" + UNKNOWN, "mail/pdf_pw.pdf||" + UNKNOWN,
                 "nested/plain/plain.pdf||" + NONE, "nested/plain/資料/plain.docx||" + NONE }, rows);
+
+            // slip.zip holds "..\slip.txt": it is not unpacked, and a message box says so
+            bool slipped = true;
+            AddInHost.Send(0, new[] { "slip.zip" }, message => message.Invoke(new Action(message.Close)), form =>
+            {
+                rows = AddInHost.Rows(form);
+                slipped = File.Exists(ThisAddIn.WORK_FOLDER_PATH + "slip.txt");
+                AddInHost.Click(form, "cancelBtn2");
+            });
+            Assert.False(slipped);
+            Assert.Equal(new[] { "slip.zip||result.statusが例外です。" }, rows);
         }
 
         [Fact]
