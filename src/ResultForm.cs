@@ -355,7 +355,6 @@ namespace PasswordCheck
                 string query_string = "";
                 byte[] buf1 = null;
                 byte[] buf2 = null;
-                string temp = null;
                 foreach (KeyValuePair<string, string> kvp in paramaters)
                 {
                     if (query_string != "")
@@ -364,9 +363,8 @@ namespace PasswordCheck
                     }
                     buf1 = Encoding.GetEncoding("shift-jis").GetBytes(kvp.Value);
                     buf2 = WebUtility.UrlEncodeToBytes(buf1, 0, buf1.Length);
-                    temp = Encoding.GetEncoding("shift-jis").GetString(buf2, 0, buf2.Length);
 
-                    query_string += kvp.Key + "=" + temp;
+                    query_string += kvp.Key + "=" + Encoding.GetEncoding("shift-jis").GetString(buf2, 0, buf2.Length);
                 }
                 HttpContent content = new StringContent(query_string);
                 content.Headers.ContentType = new MediaTypeHeaderValue("application/x-www-form-urlencoded");
