@@ -357,7 +357,7 @@ namespace PasswordCheck
             List<PassResult> passResults = resultHundler.GetPassResults();
             for (int i = 0; i < passResults.Count(); i++)
             {
-                UpdateProgressEvent?.Invoke((10 + 90 * i / passResults.Count()));
+                UpdateProgressEvent?.Invoke(10 + 90 * i / passResults.Count());
                 UpdateSecondaryProgressEvent?.Invoke(0);
                 UpdateStatusEvent?.Invoke(i.ToString() + "/" + passResults.Count().ToString() + " " + passResults[i].fName + "を検索中...");
                 switch (passResults[i].fType)
